@@ -1,0 +1,27 @@
+// A plain stand-in for the engine's scene manager, with the frame loop the engine runs natively.
+namespace UnityEngine.SceneManagement;
+
+public static class SceneManager
+{
+    public static List<GameObject> objects = new();
+    public static Action<int> build;
+    static int? sceneAsked;
+
+    public static void LoadScene(int sceneBuildIndex) => sceneAsked = sceneBuildIndex;
+
+    // A scene asked for is loaded once the frame is over, dropping the objects of the one before
+    // but for those kept by DontDestroyOnLoad; then each behaviour of an active object runs.
+    public static void Frame()
+    {
+        if (sceneAsked is int scene)
+        {
+            sceneAsked = null;
+            objects.RemoveAll(o => !o.kept);
+            build(scene);
+        }
+        foreach (var b in objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(b => b.gameObject.activeSelf))
+        {
+            b.Tick();
+        }
+    }
+}
