@@ -38,7 +38,7 @@ public static class Program
 
     static TextMeshProUGUI Text(string name) => new GameObject(name).AddComponent<TextMeshProUGUI>();
 
-    // Name=value sets an axis, S, Space or Escape presses that key; returns what the screen shows.
+    // Name=value sets an axis, a key name presses it; returns what the screen shows.
     public static string Frame(string line)
     {
         Input.down.Clear();

@@ -9,8 +9,7 @@ public static class SceneManager
 
     public static void LoadScene(int sceneBuildIndex) => sceneAsked = sceneBuildIndex;
 
-    // A scene asked for is loaded once the frame is over, dropping the objects of the one before
-    // but for those kept by DontDestroyOnLoad; then each behaviour of an active object runs.
+    // A scene asked for loads once the frame is over, keeping only DontDestroyOnLoad's objects.
     public static void Frame()
     {
         if (sceneAsked is int scene)

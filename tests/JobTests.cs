@@ -62,13 +62,15 @@ public class JobTests
     public void FullDiagonalShowsCacoPogInPlaceOfTheMesh()
     {
         Program.Frame("Space");
-        Assert.Contains("hidden\ncacoPog: (-2.50, -0.00, 0.20)", Program.Frame("Horizontal=1 Horizontal2=1 Vertical2=1"));
-        Assert.Contains("0.20)\nxAxis", Program.Frame("Horizontal2=0.98"));
+        Program.Frame("Horizontal=1 Horizontal2=1 Vertical2=1");
+        Assert.Contains("pointer: (-2.50, -0.00, 0.20)\nxAxis", Program.Frame("Horizontal2=0.98"));
+        Assert.Contains("hidden\ncacoPog: (-2.50, -0.00, 0.20)", Program.Frame("Horizontal2=1"));
     }
 
     [Fact]
     public void SSavesAPngNamedByTheTime()
     {
+        Directory.SetCurrentDirectory(Directory.CreateTempSubdirectory().FullName);
         Program.Frame("Space");
         var before = DateTime.Now.ToString("dd-MM-HH-mm-ss");
         Program.Frame("S");
