@@ -76,7 +76,7 @@ public class Transform
 
 public record struct Vector3(float x, float y, float z)
 {
-    public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
+    public override string ToString() => $"({x}, {y}, {z})";
 }
 
 public class MeshRenderer : Component

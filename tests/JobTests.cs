@@ -35,18 +35,19 @@ public class JobTests
     }
 
     [Fact]
-    public void EscapeQuitsInTheChecker()
+    public void EscapeEndsTheProgramInTheChecker()
     {
-        Program.Frame("Space");
-        Program.Frame("Escape");
-        Assert.True(Application.quitAsked);
+        SceneManager.objects.Clear();
+        Console.SetIn(new StringReader("Space\nEscape\nHorizontal=1"));
+        Program.Main();
+        Assert.Equal(0, Input.GetAxisRaw("Horizontal"));
     }
 
     [Fact]
     public void LeftStickShowsRawValuesAndMovesThePointer()
     {
         Program.Frame("Space");
-        Assert.Contains("(-2.50, 1.25, 0.20)\nxAxis: 1\nyAxis: -0.5", Program.Frame("Horizontal=1 Vertical=-0.5"));
+        Assert.Contains("(-2.5, 1.25, 0.2)\nxAxis: 1\nyAxis: -0.5", Program.Frame("Horizontal=1 Vertical=-0.5"));
     }
 
     [Fact]
@@ -63,8 +64,8 @@ public class JobTests
     {
         Program.Frame("Space");
         Program.Frame("Horizontal=1 Horizontal2=1 Vertical2=1");
-        Assert.Contains("pointer: (-2.50, -0.00, 0.20)\nxAxis", Program.Frame("Horizontal2=0.98"));
-        Assert.Contains("hidden\ncacoPog: (-2.50, -0.00, 0.20)", Program.Frame("Horizontal2=1"));
+        Assert.Contains("pointer: (-2.5, -0, 0.2)\nxAxis", Program.Frame("Horizontal2=0.98"));
+        Assert.Contains("hidden\ncacoPog: (-2.5, -0, 0.2)", Program.Frame("Horizontal2=1"));
     }
 
     [Fact]
