@@ -35,7 +35,7 @@ public class AxisChecker : MonoBehaviour
     void Update()
     {
 
-        #region NoGunMovements
+        #region LeftStick
 
         movementX = Input.GetAxisRaw("Horizontal");
         movementY = Input.GetAxisRaw("Vertical");
@@ -50,7 +50,7 @@ public class AxisChecker : MonoBehaviour
         #endregion
 
 
-        #region GunlessMovements
+        #region RightStick
 
         movement2X = Input.GetAxisRaw("Horizontal2");
         movement2Y = Input.GetAxisRaw("Vertical2");
